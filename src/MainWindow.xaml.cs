@@ -53,7 +53,7 @@ namespace Editor
 
         private void scroll_MouseDown(object sender, MouseButtonEventArgs e)
         {
-
+            code.Focus();
         }
 
         private void Window_Closed(object sender, EventArgs e)
