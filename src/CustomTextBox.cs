@@ -8,10 +8,10 @@ namespace Editor
 	{
 		public ScrollViewer ScrollOwner { get; set; }
 
+		const int historySize = 100;
 		/// <summary>
 		/// Undo and redo history of whole texts, in place of the TextBox's own undo.
 		/// </summary>
-		const int historySize = 100;
 		AutoStack<string> undo = new AutoStack<string>(historySize);
 		AutoStack<string> redo = new AutoStack<string>(historySize);
 
