@@ -26,8 +26,8 @@ namespace Editor
 		}
 
 		/// <summary>
-		/// After Clear the old top node is detached and its List is null, so Push starts again at
-		/// the front. Past the limit the oldest item, at the front, is dropped.
+		/// After Clear top is null, and a top node dropped by the limit is detached (its List is null):
+		/// either way Push starts again at the front. Past the limit the oldest item, at the front, is dropped.
 		/// </summary>
 		public void Push(T item)
 		{
@@ -43,6 +43,7 @@ namespace Editor
 		public void Clear()
 		{
 			items.Clear();
+			top = null;
 		}
 
 		public T Peek()

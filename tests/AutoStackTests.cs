@@ -52,6 +52,7 @@ namespace Editor
 			stack.Push("b");
 			stack.Clear();
 			Assert.Equal(0, stack.Count);
+			Assert.ThrowsAny<System.Exception>(() => stack.Peek());
 			stack.Push("c");
 			Assert.Equal(1, stack.Count);
 			Assert.Equal("c", stack.Pop());
