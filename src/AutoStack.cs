@@ -59,8 +59,8 @@ namespace Editor
 			return value;
 		}
 
-		public IEnumerator GetEnumerator() { return ((IEnumerable)items).GetEnumerator(); }
+		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
 		public void CopyTo(System.Array array, int index) { ((ICollection)items).CopyTo(array, index); }
-		IEnumerator<T> IEnumerable<T>.GetEnumerator() { return ((IEnumerable<T>)items).GetEnumerator(); }
+		IEnumerator<T> IEnumerable<T>.GetEnumerator() { return items.GetEnumerator(); }
 	}
 }
